@@ -9,6 +9,16 @@ namespace Welvitor.PdfCreator.Word
 {
     public class WelvitorPdfWordCreator : OfficeCreatorBase
     {
+        private BookmarkLevel _bookmarkLevel1;
+        private BookmarkLevel _bookmarkLevel2;
+        private BookmarkLevel _bookmarkLevel3;
+        private BookmarkLevel _bookmarkLevel4;
+        private BookmarkLevel _bookmarkLevel5;
+        private BookmarkLevel _bookmarkLevel6;
+        private BookmarkLevel _bookmarkLevel7;
+        private BookmarkLevel _bookmarkLevel8;
+        private BookmarkLevel _bookmarkLevel9;
+
         public WelvitorPdfWordCreator (string logFilePath)
             : base (logFilePath)
         {

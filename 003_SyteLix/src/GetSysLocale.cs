@@ -72,7 +72,7 @@ namespace SyteLix
                 case 0x0419: ourLocale = "ru-RU"; break;
                 case 0x041d: ourLocale = "sv-SV"; break;
                 case 0x041b: ourLocale = "sk-SK"; break;
-                default: ourLocale = "en_US"; break;
+                default: ourLocale = "en-US"; break;
             }
 
             return ourLocale;

@@ -99,7 +99,6 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
             // 
             resources.ApplyResources(this.tabPageSettings, "tabPageSettings");
             this.tabPageSettings.Name = "tabPageSettings";
-            this.tabPageSettings.ImageKey = Properties.Strings.WelvitorTab;
             this.tabPageSettings.ToolTipText = Properties.Strings.Menu_Welvitor;
             this.tabPageSettings.UseVisualStyleBackColor = true;
             // 
@@ -107,7 +106,6 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
             // 
             resources.ApplyResources(this.tabPageOptimization, "tabPageOptimization");
             this.tabPageOptimization.Name = "tabPageOptimization";
-            this.tabPageOptimization.ImageKey = Properties.Strings.Menu_Welvitor;
             this.tabPageOptimization.ToolTipText = Properties.Strings.Menu_Welvitor;
             this.tabPageOptimization.UseVisualStyleBackColor = true;
             // 
@@ -115,7 +113,6 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
             // 
             resources.ApplyResources(this.tabPageView, "tabPageView");
             this.tabPageView.Name = "tabPageView";
-            this.tabPageView.ImageKey = Properties.Strings.Menu_Welvitor;
             this.tabPageView.ToolTipText = Properties.Strings.Menu_Welvitor;            
             this.tabPageView.UseVisualStyleBackColor = true;
             // 

@@ -195,12 +195,13 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 		}
 
 		/// <summary>
-		/// buttonCreate has DialogResult.OK, so the click closes the form; its Click handler sets
-		/// isCreateClicked first, and only that path validates and saves.
+		/// buttonCreate has DialogResult.OK, so the click closes the form with OK, and only that
+		/// path validates and saves. Mono closes before the Click handler runs, so the test is on
+		/// DialogResult, not on isCreateClicked.
 		/// </summary>
 		private void CreateSecureDialog_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (isCreateClicked)
+			if (DialogResult == DialogResult.OK)
 			{
 				string errMsg;
 				if(Validate(out errMsg))
@@ -211,8 +212,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 				{
 					string message = string.Format("{0}", errMsg);
 					MessageBox.Show(message, Welvitor.OfficeAddin.Net.UI.Properties.Strings.CSDlg_MSG_DataValidation, MessageBoxButtons.OK, MessageBoxIcon.Information);
-					// Cancelling keeps the dialog open; resetting the flag stops a later Cancel or
-					// close box from validating again.
+					// Cancelling keeps the dialog open.
 					e.Cancel = true;
 					isCreateClicked = false;
 				}
@@ -264,13 +264,15 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 			tmpRepeatOwnerPwd = tmpOwnerPwd = string.Empty;
 			this.buttonLessMore.Text = Strings.CSDlg_buttonLessMore_Less;
 
-			// Defaults come first so anything the saved settings leave unset still has a value.
-			LoadSecureOptions();
-
 			// CheckedChanged does not fire when Checked keeps its value, so the handlers are
 			// called directly to sync the enabled state of the password and permission controls.
+			// They run before loading: run after it, they refill the loaded passwords from the
+			// empty stash.
 			checkBoxRequireUserPassword_CheckedChanged(null, null);
 			checkBoxRequireOwnerPassword_CheckedChanged(null, null);
+
+			// Defaults come first so anything the saved settings leave unset still has a value.
+			LoadSecureOptions();
 		}
 
 		private void LoadSecureOptions()

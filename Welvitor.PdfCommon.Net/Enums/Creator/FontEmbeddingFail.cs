@@ -1,0 +1,8 @@
+namespace Welvitor.PdfCommon.Net.Enums.Creator
+{
+    public enum FontEmbeddingFail
+    {
+        WarnAndContinue,
+        CancelJob
+    }
+}

@@ -1,0 +1,10 @@
+namespace Welvitor.PdfCommon.Net.Enums.Creator
+{
+    public enum PDFTargetFolderType
+    {
+        System,
+        Specific,
+        Recent,
+        Original
+    }
+}
