@@ -225,8 +225,6 @@ namespace Welvitor.Tests.SyteLix {
         [InlineData(0x20b, "WORDEXE_X64")]
         [InlineData(0x10b, "WORDEXE_X86")]
         public void GetOfficeBinaryType_FollowsWinwordPeHeader(int magic, string property) {
-            string dir = TempDir();
-            string winword = Path.Combine(dir, "WINWORD.EXE");
             byte[] pe = new byte[0x40 + 4 + 20 + 2];
             pe[0] = (byte)'M';
             pe[1] = (byte)'Z';
@@ -235,32 +233,28 @@ namespace Welvitor.Tests.SyteLix {
             pe[0x41] = (byte)'E';
             pe[0x40 + 24] = (byte)magic;
             pe[0x40 + 25] = (byte)(magic >> 8);
-            File.WriteAllBytes(winword, pe);
-            try {
-                using (TestKey key = new TestKey(Registry.LocalMachine, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\Winword.exe")) {
-                    key.Key.SetValue("", winword);
 
-                    AssertResult(ActionResult.Success, CustomActions.GetOfficeBinaryType(NewSession()));
-                    Assert.Equal("1", properties["WORDEXE"]);
-                    Assert.Equal("1", properties[property]);
-                    Assert.Equal(2, properties.Count);
-                }
-            } finally {
-                Directory.Delete(dir, true);
-            }
+            AssertResult(ActionResult.Success, GetOfficeBinaryTypeOf(pe));
+            Assert.Equal("1", properties["WORDEXE"]);
+            Assert.Equal("1", properties[property]);
+            Assert.Equal(2, properties.Count);
         }
 
         [Fact]
         public void GetOfficeBinaryType_NotPe_GivesFailure() {
+            AssertResult(ActionResult.Failure, GetOfficeBinaryTypeOf(System.Text.Encoding.ASCII.GetBytes("not an executable")));
+            Assert.False(properties.ContainsKey("WORDEXE"));
+        }
+
+        // Runs GetOfficeBinaryType with the App Paths entry of Winword.exe naming a file of these bytes.
+        private ActionResult GetOfficeBinaryTypeOf(byte[] winwordBytes) {
             string dir = TempDir();
             string winword = Path.Combine(dir, "WINWORD.EXE");
-            File.WriteAllText(winword, "not an executable");
+            File.WriteAllBytes(winword, winwordBytes);
             try {
                 using (TestKey key = new TestKey(Registry.LocalMachine, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\Winword.exe")) {
                     key.Key.SetValue("", winword);
-
-                    AssertResult(ActionResult.Failure, CustomActions.GetOfficeBinaryType(NewSession()));
-                    Assert.False(properties.ContainsKey("WORDEXE"));
+                    return CustomActions.GetOfficeBinaryType(NewSession());
                 }
             } finally {
                 Directory.Delete(dir, true);
