@@ -58,14 +58,16 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 
 		private void buttonOptions_Click(object sender, EventArgs e)
 		{
-			optimizePDF.ShowDialog();
+			// A new dialog for every Options click, so its panes show the settings as they are
+			// now; it edits the same settings object.
+			using (optimizePDF = new OptimizePDF(settingsCreatePDF))
+			{
+				optimizePDF.ShowDialog();
+			}
 		}
 		
 		private void InitOptimizationPane()
 		{
-			// One dialog instance is reused for every Options click and shares the same settings
-			// object.
-			optimizePDF = new OptimizePDF(settingsCreatePDF);
 			LoadSettings();			
 		}
 		

@@ -38,7 +38,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
         
         private void buttonCancel_Click(object sender, EventArgs e)
         {        
-        	settingsCreatePDF = settingsCreatePDFNoChange.Clone();
+        	settingsCreatePDF.CopyFrom(settingsCreatePDFNoChange);
         }
         
 		private void OptimizePDF_Load(object sender, EventArgs e)

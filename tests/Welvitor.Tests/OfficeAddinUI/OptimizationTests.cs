@@ -40,6 +40,36 @@ namespace Welvitor.Tests.OfficeAddinUI
         }
 
         [Fact]
+        public void OptimizationPane_OptionsCancelRestoresTheSettings_AndTheNextOptionsWritesIntoThem()
+        {
+            Ui.Run(() =>
+            {
+                SettingsCreatePDF settings = new SettingsCreatePDF { DocumentOptimization = Optimization.Custom };
+                using (Form form = Ui.Show(new OptimizationPane(settings)))
+                {
+                    Button options = Ui.Find<Button>(form, "buttonOptions");
+                    bool grayscaleShownAfterCancel = true;
+                    Ui.WhenModal(() => options.PerformClick(), dialog =>
+                    {
+                        Ui.Find<CheckBox>(dialog, "checkBoxColorToGrayscale").Checked = true;
+                        Ui.Find<Button>(dialog, "buttonCancel").PerformClick();
+                    });
+                    Assert.False(settings.ColorToGrayscale);
+
+                    Ui.WhenModal(() => options.PerformClick(), dialog =>
+                    {
+                        grayscaleShownAfterCancel = Ui.Find<CheckBox>(dialog, "checkBoxColorToGrayscale").Checked;
+                        Ui.Find<CheckBox>(dialog, "checkBoxEmbedBaseFonts").Checked = true;
+                        Ui.Find<Button>(dialog, "buttonOk").PerformClick();
+                    });
+                    Assert.False(grayscaleShownAfterCancel);
+                    Assert.False(settings.ColorToGrayscale);
+                    Assert.True(settings.EmbedBaseFonts);
+                }
+            });
+        }
+
+        [Fact]
         public void OptimizePdf_TreeSwitchesBetweenImagesAndFontsPanes()
         {
             Ui.Run(() =>

@@ -1,3 +1,4 @@
+using System.Reflection;
 using Welvitor.OfficeAddin.Net.Common.Enums;
 using Welvitor.OfficeAddin.Net.Common.PDFConvert;
 using Welvitor.PdfCommon.Net.Enums.Creator;
@@ -57,6 +58,17 @@ namespace Welvitor.OfficeAddin.Net.Common.PDFSettings
         public SettingsCreatePDF Clone()
         {
             return (SettingsCreatePDF)MemberwiseClone();
+        }
+
+        /// <summary>
+        /// Puts every value of source into this object, which itself stays the one its users hold.
+        /// </summary>
+        public void CopyFrom(SettingsCreatePDF source)
+        {
+            foreach (PropertyInfo property in GetType().GetProperties())
+            {
+                property.SetValue(this, property.GetValue(source));
+            }
         }
     }
 }
