@@ -224,6 +224,7 @@ public class CustomActions {
                     try {
                         RegistryKey dependencies = installWithBurn.OpenSubKey("SOFTWARE\\Classes\\Installer\\Dependencies\\" + upgrade_found + "\\Dependents");
                         string[] keys = dependencies.GetSubKeyNames();
+                        dependencies.Close();
 
                         if (keys.Length == 0) {
                             session.Log("CA RemoveBurnInstaller: GUID=0");
@@ -254,7 +255,7 @@ public class CustomActions {
 
             string[] keys = new string[3] { "SOFTWARE\\Welvitor\\Pro\\9.0\\settings",
                                             "SOFTWARE\\Welvitor\\Pro\\8.0\\settings",
-                                            "Welvitor PDF\\Professional\\7.0\\settings"};
+                                            "SOFTWARE\\Welvitor PDF\\Professional\\7.0\\settings"};
             foreach (string key in keys) {
                 try {
                     if(string.IsNullOrEmpty(installSource)) {
@@ -295,7 +296,7 @@ public class CustomActions {
             string[] regKeys = { "Software\\Welvitor\\Pro\\11.0\\Settings\\CloudStorage"};
             foreach (string regKey in regKeys) {
                 try {
-                    Registry.CurrentUser.DeleteSubKeyTree(regKey);
+                    Registry.CurrentUser.DeleteSubKeyTree(regKey, false);
                     session.Log("CA RemoveCURegKeysAtUninstall: Remove HKCU\\" + regKey);
                 } catch (Exception e) {
                     session.Log("CA RemoveCURegKeysAtUninstall: Exception:" + e.Message);
@@ -364,8 +365,7 @@ public class CustomActions {
                                                  "ExplorerMenuPrintPDF"};
                 keyValues = vals;
 
-                System.IO.StreamReader file = new System.IO.StreamReader(setupfile);
-
+                using (System.IO.StreamReader file = new System.IO.StreamReader(setupfile))
                 while ((line = file.ReadLine()) != null) {//12.0.0.20
                     foreach (string value in keyValues) {
                         if (line.Contains(value)) {
@@ -430,7 +430,6 @@ public class CustomActions {
                         }
                     }
                 }
-                file.Close();
             } else {
                 session.Log("CA SetLocsInRegistry_evritra: Setupfile doesn't exist");
             }
@@ -533,8 +532,8 @@ public class CustomActions {
             }
             try {
                 MessageResult ok = _lSession.Message(InstallMessage.FilesInUse, record);
-                if ((ok == MessageResult.Ignore) || (ok == MessageResult.Retry) || (ok == MessageResult.OK)) {
-                    _lSession.Log("CA CloseApplications: FilesInUse dlg (Ignore, Retry, OK) return:" + ok);
+                if ((ok == MessageResult.Retry) || (ok == MessageResult.OK)) {
+                    _lSession.Log("CA CloseApplications: FilesInUse dlg (Retry, OK) return:" + ok);
                     return ProcIsRunning(false);
                 } else
                     return ActionResult.Success;

@@ -209,7 +209,7 @@ namespace Welvitor.Tests.SyteLix {
         }
 
         [Fact]
-        public void RemoveCURegKeysAtUninstall_RemovesCloudStorage() {
+        public void RemoveCURegKeysAtUninstall_RemovesCloudStorage_AndPassesWithoutIt() {
             string path = "Software\\Welvitor\\Pro\\11.0\\Settings\\CloudStorage";
             using (TestKey key = new TestKey(Registry.CurrentUser, path)) {
                 key.Key.SetValue("Provider", "box");
@@ -218,6 +218,9 @@ namespace Welvitor.Tests.SyteLix {
                 using (RegistryKey gone = Registry.CurrentUser.OpenSubKey(path)) {
                     Assert.Null(gone);
                 }
+
+                // At the next uninstall, or for a user who never had the key, there is nothing to remove.
+                AssertResult(ActionResult.Success, CustomActions.RemoveCURegKeysAtUninstall(NewSession()));
             }
         }
 
