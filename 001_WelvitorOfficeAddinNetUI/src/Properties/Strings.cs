@@ -36,12 +36,12 @@ namespace Welvitor.OfficeAddin.Net.UI.Properties
                     // assembly. If it does not, the first lookup throws
                     // MissingManifestResourceException instead of returning null.
                     System.Resources.ResourceManager temp = new System.Resources.ResourceManager("Welvitor.OfficeAddin.Net.UI.Properties.Strings", typeof(Strings).Assembly);
-                    // resourceMan is assigned before the overrides are loaded because the load
-                    // reads its BaseName.
-                    resourceMan = temp;
                     // The overrides are loaded by the same base name as the embedded resources, so
                     // both sources answer to one set of keys.
-                    localResources = ResxManager.Current.LoadResourcesFromResX(resourceMan.BaseName);
+                    localResources = ResxManager.Current.LoadResourcesFromResX(temp.BaseName);
+                    // resourceMan is assigned only once the overrides are loaded, so no caller sees
+                    // the manager without its override table, and a failed load is tried again.
+                    resourceMan = temp;
                 }
                 return resourceMan;
             }

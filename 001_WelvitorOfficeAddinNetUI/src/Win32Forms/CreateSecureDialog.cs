@@ -170,15 +170,13 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 			{
 				if (checkBoxRequireUserPassword.Checked)
 				{
-					// Clearing Checked raises CheckedChanged as well; the direct call keeps the
-					// enabled state and stash in step.
+					// Clearing Checked raises CheckedChanged, which stashes the typed text and
+					// updates the enabled state.
 					this.checkBoxRequireUserPassword.Checked = false;
-					checkBoxRequireUserPassword_CheckedChanged(null, null);
 				}
 				if (checkBoxRequireOwnerPassword.Checked)
 				{
 					this.checkBoxRequireOwnerPassword.Checked = false;
-					checkBoxRequireOwnerPassword_CheckedChanged(null, null);
 				}
 			}
 		}

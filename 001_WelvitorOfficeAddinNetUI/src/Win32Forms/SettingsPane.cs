@@ -144,14 +144,15 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 
         /// <summary>
         /// Indexes must match the insertion order in InitComboBoxTargetFolderType: 0 System, 1
-        /// Specific, 2 Recent, 3 Original. Any other type selects index 0.
+        /// Specific, 2 Recent, 3 Original. Outlook's list has no index 3, so there Original selects
+        /// index 0, as any other type does.
         /// </summary>
         private int MapTargetFolderTypeToIndex()
         {
             switch (settingsCreatePDF.TargetFolderType)
             {
                 case PDFTargetFolderType.Original:
-                    return 3;
+                    return isOutlook ? 0 : 3;
                 case PDFTargetFolderType.Recent:
                     return 2;
                 case PDFTargetFolderType.Specific:

@@ -97,7 +97,13 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
             catch (Exception)
             {
                 this.settingsCreatePDF.OpenPageNumber = 1;
-                this.textBoxOpenToPage.Text = this.settingsCreatePDF.OpenPageNumber.ToString();
+                // An emptied box stays empty for the next number. Other text goes back to 1, with
+                // the caret after it, so the next digit is added after the 1.
+                if (this.textBoxOpenToPage.TextLength > 0)
+                {
+                    this.textBoxOpenToPage.Text = this.settingsCreatePDF.OpenPageNumber.ToString();
+                    this.textBoxOpenToPage.SelectionStart = this.textBoxOpenToPage.TextLength;
+                }
             }
         }
 
@@ -127,14 +133,14 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 
         private int MapOpenPageModeToIndex(OpenPageMode mode)
         {
-            // Only full screen has its own entry. Every other mode shows as index 0, and a later
-            // selection change saves it as UseDefault.
-            return mode == OpenPageMode.UseFullScreenMode ? 1 : 0; 
+            // Only the pages (thumbnails) panel has its own entry. Every other mode shows as index 0,
+            // and selecting it there saves UseDefault.
+            return mode == OpenPageMode.UseThumbs ? 1 : 0; 
         }
 
         private OpenPageMode MapIndexToOpenPageMode(int index)
         {
-            return index == 1 ? OpenPageMode.UseFullScreenMode : OpenPageMode.UseDefault;  
+            return index == 1 ? OpenPageMode.UseThumbs : OpenPageMode.UseDefault;  
         }
 
         private void InitDocumentDisplay()

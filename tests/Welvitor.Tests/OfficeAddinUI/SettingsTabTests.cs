@@ -30,6 +30,12 @@ namespace Welvitor.Tests.OfficeAddinUI
                     Ui.AssertCheckBoxWrites(form, "checkBoxCreationPDFA", () => settings.CreationPDFA);
                     Ui.AssertCheckBoxWrites(form, "checkBoxCreationTaggedPDF", () => settings.CreationTaggedPDF);
                 }
+
+                // Original, as the other applications store it, has no entry in Outlook's list.
+                using (Form form = Ui.Show(new SettingsPane(new SettingsCreatePDF { TargetFolderType = PDFTargetFolderType.Original }, isOutlook)))
+                {
+                    Assert.Equal(isOutlook ? 0 : 3, Ui.Find<ComboBox>(form, "comboBoxTargetFolderType").SelectedIndex);
+                }
             });
         }
 

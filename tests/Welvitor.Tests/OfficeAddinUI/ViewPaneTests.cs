@@ -17,10 +17,10 @@ namespace Welvitor.Tests.OfficeAddinUI
         {
             Ui.Run(() =>
             {
-                SettingsCreatePDF settings = new SettingsCreatePDF { DocumentLayout = PageLayout.FacingPages, DocumentZoom = PageZoom.Zoom125, CenterWindowOnScreen = true };
+                SettingsCreatePDF settings = new SettingsCreatePDF { DocumentDisplay = OpenPageMode.UseThumbs, DocumentLayout = PageLayout.FacingPages, DocumentZoom = PageZoom.Zoom125, CenterWindowOnScreen = true };
                 using (Form form = Ui.Show(new ViewPane(settings)))
                 {
-                    Ui.AssertComboWrites(form, "comboBoxDocumentDisplay", () => settings.DocumentDisplay, OpenPageMode.UseDefault, OpenPageMode.UseFullScreenMode);
+                    Ui.AssertComboWrites(form, "comboBoxDocumentDisplay", () => settings.DocumentDisplay, OpenPageMode.UseDefault, OpenPageMode.UseThumbs);
                     Ui.AssertComboWrites(form, "comboBoxDocumentLayout", () => settings.DocumentLayout, Enumerable.Range(0, 5).Select(i => (PageLayout)i).ToArray());
                     Ui.AssertComboWrites(form, "comboBoxDocumentZoom", () => settings.DocumentZoom, Enumerable.Range(0, 18).Select(i => (PageZoom)i).ToArray());
                     // The zoom entries after the five named ones are percentages, in PageZoom's order.
@@ -46,17 +46,22 @@ namespace Welvitor.Tests.OfficeAddinUI
                     Assert.Equal("25", page.Text);
                     Assert.Equal(25u, settings.OpenPageNumber);
 
-                    // Deleting every digit leaves no number: the box falls back to page 1.
+                    // Deleting every digit leaves no number: page 1 until a new number is typed.
                     page.Select(page.TextLength, 0);
                     Ui.Type(page, "\b\b");
-                    Assert.Equal("1", page.Text);
+                    Assert.Equal("", page.Text);
                     Assert.Equal(1u, settings.OpenPageNumber);
+                    Ui.Type(page, "3");
+                    Assert.Equal("3", page.Text);
+                    Assert.Equal(3u, settings.OpenPageNumber);
 
-                    // A number past the largest page number falls back as well.
+                    // A number past the largest page number falls back to 1; the next digit follows it.
                     page.SelectAll();
                     Ui.Type(page, "4294967296");
                     Assert.Equal("1", page.Text);
                     Assert.Equal(1u, settings.OpenPageNumber);
+                    Ui.Type(page, "2");
+                    Assert.Equal(12u, settings.OpenPageNumber);
                 }
             });
         }

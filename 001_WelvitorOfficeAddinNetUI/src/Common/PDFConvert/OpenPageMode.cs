@@ -6,6 +6,7 @@ namespace Welvitor.OfficeAddin.Net.Common.PDFConvert
     public enum OpenPageMode
     {
         UseDefault,
-        UseFullScreenMode
+        UseFullScreenMode,
+        UseThumbs
     }
 }
