@@ -23,9 +23,9 @@ namespace SyteLix
         {
             // Reads the system default rather than the current user's setting, so every user on
             // the machine gets the same result.
-            int LocaleIdThree = GetSystemDefaultLCID();
+            int localeId = GetSystemDefaultLCID();
             string ourLocale = "";
-            switch (LocaleIdThree)
+            switch (localeId)
             {
                 case 0x0409: ourLocale = "en_US"; break;
                 case 0x0407: ourLocale = "de_DE"; break;
@@ -55,9 +55,9 @@ namespace SyteLix
         {
             // Uses the same identifiers as getSystemLocale but returns hyphenated strings. Keep
             // both switches in step when adding a language.
-            int LocaleIdThree = GetSystemDefaultLCID();
+            int localeId = GetSystemDefaultLCID();
             string ourLocale = "";
-            switch (LocaleIdThree)
+            switch (localeId)
             {
                 case 0x0409: ourLocale = "en-US"; break;
                 case 0x0407: ourLocale = "de-DE"; break;
