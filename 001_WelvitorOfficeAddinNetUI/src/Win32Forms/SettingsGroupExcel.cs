@@ -51,7 +51,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 
         private void checkBoxConvertLinks_CheckedChanged(object sender, System.EventArgs e)
         {
-            ((SettingsCreatePDF)settingsExcel).ConvertLinks = checkBoxConvertLinks.Checked;
+            settingsExcel.ConvertLinks = checkBoxConvertLinks.Checked;
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 
         private void LoadSettings()
         {
-            checkBoxConvertLinks.Checked = ((SettingsCreatePDF)settingsExcel).ConvertLinks;
+            checkBoxConvertLinks.Checked = settingsExcel.ConvertLinks;
             checkBoxConvertSheetsToBookmarks.Checked = settingsExcel.ConvertSheetsToBookmarks;
             comboBoxInclude.SelectedIndex = MapPrintingViewToIndex();
         }

@@ -28,7 +28,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms {
 
 		private void checkBoxConvertLinks_CheckedChanged(object sender, EventArgs e)
 		{
-			((SettingsCreatePDF)settingsOutlook).ConvertLinks = checkBoxConvertLinks.Checked;
+			settingsOutlook.ConvertLinks = checkBoxConvertLinks.Checked;
 		}
 		
 		private void checkBoxEmbeddAttachments_CheckedChanged(object sender, EventArgs e)
@@ -38,7 +38,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms {
 		
 		private void comboBoxEmailsTo_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			((SettingsCreatePDF)settingsOutlook).GroupingPDF = MapIndexToComboBoxEmails(comboBoxEmailsTo.SelectedIndex);
+			settingsOutlook.GroupingPDF = MapIndexToComboBoxEmails(comboBoxEmailsTo.SelectedIndex);
 		}
 
 		private void InitSettingsGroup()
@@ -51,7 +51,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms {
 		
 		private void LoadSettings()
 		{
-			checkBoxConvertLinks.Checked			= ((SettingsCreatePDF)settingsOutlook).ConvertLinks;
+			checkBoxConvertLinks.Checked			= settingsOutlook.ConvertLinks;
 			checkBoxEmbeddAttachments.Checked		= settingsOutlook.EmbedAttachments;
 		 	comboBoxEmailsTo.SelectedIndex			= MapMultipleEmailsToIndex();
 		}
@@ -62,7 +62,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms {
 		/// </summary>
 		private int MapMultipleEmailsToIndex()
 		{
-			switch (((SettingsCreatePDF)settingsOutlook).GroupingPDF)
+			switch (settingsOutlook.GroupingPDF)
 			{
 				case GroupingPDF.Together:
 				    return (int)ComboBoxEmailsTo.PDFFiles;

@@ -51,7 +51,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 
         private void checkBoxConvertLinks_CheckedChanged(object sender, System.EventArgs e)
         {
-            ((SettingsCreatePDF)settingsPowerPoint).ConvertLinks = checkBoxConvertLinks.Checked;
+            settingsPowerPoint.ConvertLinks = checkBoxConvertLinks.Checked;
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 
         private void LoadSettings()
         {
-            checkBoxConvertLinks.Checked = ((SettingsCreatePDF)settingsPowerPoint).ConvertLinks;
+            checkBoxConvertLinks.Checked = settingsPowerPoint.ConvertLinks;
             checkBoxAddBookmarks.Checked = settingsPowerPoint.AddBookmarks;
             checkBoxFrameSlides.Checked = settingsPowerPoint.FrameSlides;
             comboBoxLayout.SelectedIndex = MapSlidesLayoutToIndex();

@@ -46,7 +46,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 
         private void checkBoxConvertLinks_CheckedChanged(object sender, System.EventArgs e)
         {
-            ((SettingsCreatePDF)settingsWord).ConvertLinks = checkBoxConvertLinks.Checked;
+            settingsWord.ConvertLinks = checkBoxConvertLinks.Checked;
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
         {
             // With no combo box here, loading needs no item list filled first, unlike the Excel
             // and PowerPoint panels.
-            checkBoxConvertLinks.Checked = ((SettingsCreatePDF)settingsWord).ConvertLinks;
+            checkBoxConvertLinks.Checked = settingsWord.ConvertLinks;
             checkBoxConvertHeadingStylesToBookmarks.Checked = settingsWord.ConvertHeadingStylesToBookmarks;
         }
 
