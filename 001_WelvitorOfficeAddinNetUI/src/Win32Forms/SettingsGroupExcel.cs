@@ -57,7 +57,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
         /// <summary>
         /// Wired to checkBoxConvertSheetsToBookmarks.
         /// </summary>
-        private void checkBoxEmbeddAttachments_CheckedChanged(object sender, System.EventArgs e)
+        private void checkBoxConvertSheetsToBookmarks_CheckedChanged(object sender, System.EventArgs e)
         {
             settingsExcel.ConvertSheetsToBookmarks = checkBoxConvertSheetsToBookmarks.Checked;
         }
@@ -185,7 +185,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
             resources.ApplyResources(this.checkBoxConvertSheetsToBookmarks, "checkBoxConvertSheetsToBookmarks");
             this.checkBoxConvertSheetsToBookmarks.Name = "checkBoxConvertSheetsToBookmarks";
             this.checkBoxConvertSheetsToBookmarks.UseVisualStyleBackColor = true;
-            this.checkBoxConvertSheetsToBookmarks.CheckedChanged += new System.EventHandler(this.checkBoxEmbeddAttachments_CheckedChanged);
+            this.checkBoxConvertSheetsToBookmarks.CheckedChanged += new System.EventHandler(this.checkBoxConvertSheetsToBookmarks_CheckedChanged);
             // 
             // tableLayoutPanel2
             // 

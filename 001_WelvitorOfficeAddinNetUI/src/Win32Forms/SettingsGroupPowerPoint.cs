@@ -57,7 +57,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
         /// <summary>
         /// Wired to checkBoxAddBookmarks.
         /// </summary>
-        private void checkBoxEmbeddAttachments_CheckedChanged(object sender, System.EventArgs e)
+        private void checkBoxAddBookmarks_CheckedChanged(object sender, System.EventArgs e)
         {
             settingsPowerPoint.AddBookmarks = checkBoxAddBookmarks.Checked;
         }
@@ -202,7 +202,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
             resources.ApplyResources(this.checkBoxAddBookmarks, "checkBoxAddBookmarks");
             this.checkBoxAddBookmarks.Name = "checkBoxAddBookmarks";
             this.checkBoxAddBookmarks.UseVisualStyleBackColor = true;
-            this.checkBoxAddBookmarks.CheckedChanged += new System.EventHandler(this.checkBoxEmbeddAttachments_CheckedChanged);
+            this.checkBoxAddBookmarks.CheckedChanged += new System.EventHandler(this.checkBoxAddBookmarks_CheckedChanged);
             // 
             // checkBoxConvertLinks
             // 

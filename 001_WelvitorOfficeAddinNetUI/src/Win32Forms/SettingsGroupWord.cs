@@ -52,7 +52,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
         /// <summary>
         /// Wired to checkBoxConvertHeadingStylesToBookmarks.
         /// </summary>
-        private void checkBoxEmbeddAttachments_CheckedChanged(object sender, System.EventArgs e)
+        private void checkBoxConvertHeadingStylesToBookmarks_CheckedChanged(object sender, System.EventArgs e)
         {
             settingsWord.ConvertHeadingStylesToBookmarks = checkBoxConvertHeadingStylesToBookmarks.Checked;
         }
@@ -121,7 +121,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
             resources.ApplyResources(this.checkBoxConvertHeadingStylesToBookmarks, "checkBoxConvertHeadingStylesToBookmarks");
             this.checkBoxConvertHeadingStylesToBookmarks.Name = "checkBoxConvertHeadingStylesToBookmarks";
             this.checkBoxConvertHeadingStylesToBookmarks.UseVisualStyleBackColor = true;
-            this.checkBoxConvertHeadingStylesToBookmarks.CheckedChanged += new System.EventHandler(this.checkBoxEmbeddAttachments_CheckedChanged);
+            this.checkBoxConvertHeadingStylesToBookmarks.CheckedChanged += new System.EventHandler(this.checkBoxConvertHeadingStylesToBookmarks_CheckedChanged);
             // 
             // checkBoxConvertLinks
             // 
