@@ -208,8 +208,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 				}
 				else
 				{
-					string message = string.Format("{0}", errMsg);
-					MessageBox.Show(message, Welvitor.OfficeAddin.Net.UI.Properties.Strings.CSDlg_MSG_DataValidation, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(errMsg, Welvitor.OfficeAddin.Net.UI.Properties.Strings.CSDlg_MSG_DataValidation, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					// Cancelling keeps the dialog open.
 					e.Cancel = true;
 					isCreateClicked = false;
@@ -292,8 +291,6 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 
 		private bool SaveOptions()
 		{
-			bool bRet = false;
-
 			// With no item selected (index -1) no case matches and DocumentEncryption keeps its
 			// old value.
 			switch(comboBoxEncryptionLevel.SelectedIndex)
@@ -325,9 +322,7 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 			settingsSecurePDF.PermissionsBits = GetPDFPermissionsBits();
 
 			// Always true; callers get no failure signal from here.
-			bRet = true;
-
-			return bRet;
+			return true;
 		}
 
 		/// <summary>
