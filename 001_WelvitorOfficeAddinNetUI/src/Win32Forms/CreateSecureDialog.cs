@@ -395,19 +395,19 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 		private eSecurityPermissions GetDefSecurityPermissionsFromBits(Restrictions iPDFPermissionsBits)
 		{
 			eSecurityPermissions setSecurityPermissionsIndex = eSecurityPermissions.SP_NONE;
-			if ((int)Restrictions.RESTRICTION_COMBO_EXTRACT_AND_EXTRACTACCESS == ((int)iPDFPermissionsBits & (int)Restrictions.RESTRICTION_COMBO_EXTRACT_AND_EXTRACTACCESS))
+			if (Restrictions.RESTRICTION_COMBO_EXTRACT_AND_EXTRACTACCESS == (iPDFPermissionsBits & Restrictions.RESTRICTION_COMBO_EXTRACT_AND_EXTRACTACCESS))
 			{
 				setSecurityPermissionsIndex = eSecurityPermissions.SP_EEP;
 			}
-			else if ((int)Restrictions.RESTRICTION_COMBO_INSERT_AND_EXTRACTACCESS == ((int)iPDFPermissionsBits & (int)Restrictions.RESTRICTION_COMBO_INSERT_AND_EXTRACTACCESS))
+			else if (Restrictions.RESTRICTION_COMBO_INSERT_AND_EXTRACTACCESS == (iPDFPermissionsBits & Restrictions.RESTRICTION_COMBO_INSERT_AND_EXTRACTACCESS))
 			{
 				setSecurityPermissionsIndex = eSecurityPermissions.SP_CFFAS;
 			}
-			else if ((int)Restrictions.RESTRICTION_COMBO_INSERT_ROTATE_ASSEMBLE == ((int)iPDFPermissionsBits & (int)Restrictions.RESTRICTION_COMBO_INSERT_ROTATE_ASSEMBLE))
+			else if (Restrictions.RESTRICTION_COMBO_INSERT_ROTATE_ASSEMBLE == (iPDFPermissionsBits & Restrictions.RESTRICTION_COMBO_INSERT_ROTATE_ASSEMBLE))
 			{
 				setSecurityPermissionsIndex = eSecurityPermissions.SP_FFAS;
 			}
-			else if ((int)Restrictions.RESTRICTION_COMBO_EDITCONTENT_AND_INSERT == ((int)iPDFPermissionsBits & (int)Restrictions.RESTRICTION_COMBO_EDITCONTENT_AND_INSERT))
+			else if (Restrictions.RESTRICTION_COMBO_EDITCONTENT_AND_INSERT == (iPDFPermissionsBits & Restrictions.RESTRICTION_COMBO_EDITCONTENT_AND_INSERT))
 			{
 				setSecurityPermissionsIndex = eSecurityPermissions.SP_CIDR_PAGES;
 			}
@@ -422,11 +422,11 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 		private ePrintingResolution GetDefPrintingResolutionFromBits(Restrictions iPDFPermissionsBits)
 		{
 			ePrintingResolution setPrintingResolutionIndex = ePrintingResolution.PR_NONE;
-			if ((int)Restrictions.RESTRICTION_COMBO_DEGRADED_PRINTING == ((int)iPDFPermissionsBits & (int)Restrictions.RESTRICTION_COMBO_DEGRADED_PRINTING))
+			if (Restrictions.RESTRICTION_COMBO_DEGRADED_PRINTING == (iPDFPermissionsBits & Restrictions.RESTRICTION_COMBO_DEGRADED_PRINTING))
 			{
 				setPrintingResolutionIndex = ePrintingResolution.PR_LOW;
 			}
-			else if ((int)Restrictions.RESTRICTION_COMBO_FULL_PRINTING == ((int)iPDFPermissionsBits & (int)Restrictions.RESTRICTION_COMBO_FULL_PRINTING))
+			else if (Restrictions.RESTRICTION_COMBO_FULL_PRINTING == (iPDFPermissionsBits & Restrictions.RESTRICTION_COMBO_FULL_PRINTING))
 			{
 				setPrintingResolutionIndex = ePrintingResolution.PR_HIGH;
 			}
@@ -460,12 +460,12 @@ namespace Welvitor.OfficeAddin.Net.UI.Win32Forms
 		private bool GetDefAllowCopyFromBits(Restrictions iPDFPermissionsBits)
 		{
 			// True only when every bit of the combo is set; a partial match counts as not allowed.
-			return ((int)Restrictions.RESTRICTION_COMBO_DISABLE_ACCESSIBILITY_AND_EXTRACT == ((int)Restrictions.RESTRICTION_COMBO_DISABLE_ACCESSIBILITY_AND_EXTRACT & (int)iPDFPermissionsBits));
+			return (Restrictions.RESTRICTION_COMBO_DISABLE_ACCESSIBILITY_AND_EXTRACT == (Restrictions.RESTRICTION_COMBO_DISABLE_ACCESSIBILITY_AND_EXTRACT & iPDFPermissionsBits));
 		}
 
 		private bool GetDefAllowVisuallyImpairedFromBits(Restrictions iPDFPermissionsBits)
 		{
-			return ((int)Restrictions.RESTRICTION_COMBO_DISABLE_ACCESSIBILITY == ((int)Restrictions.RESTRICTION_COMBO_DISABLE_ACCESSIBILITY & (int)iPDFPermissionsBits));
+			return (Restrictions.RESTRICTION_COMBO_DISABLE_ACCESSIBILITY == (Restrictions.RESTRICTION_COMBO_DISABLE_ACCESSIBILITY & iPDFPermissionsBits));
 		}
 
 		private Restrictions GetPDFPermissionsBits()
